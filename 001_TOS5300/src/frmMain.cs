@@ -46,7 +46,7 @@ namespace TOS5300
 			// localized resources for the current UI culture.
 			SetCulture();
 			m_Interface = new Interface();
-			m_Interface.KIVisa_Initalise();
+			m_Interface.VeldaVik_Initalise();
 			m_TosControl = new TosControl(m_Interface);
 			Opt = new frmOptions(m_Interface, m_TosControl, this);
 			Search = new Search(this);
