@@ -539,7 +539,6 @@ namespace TOS5300
 			this.tabPageTest.Controls.Add(this.chcBx_Remote);
 			this.tabPageTest.Controls.Add(this.grpBxView);
 			this.tabPageTest.Controls.Add(this.grpBxSetting);
-			this.tabPageTest.ImageKey = global::TOS5300.Properties.Resources.Save;
 			this.tabPageTest.Name = "tabPageTest";
 			this.tabPageTest.ToolTipText = global::TOS5300.Properties.Resources.Save;
 			this.tabPageTest.UseVisualStyleBackColor = true;
@@ -726,7 +725,6 @@ namespace TOS5300
 			resources.ApplyResources(this.tabPageSearch, "tabPageSearch");
 			this.tabPageSearch.Controls.Add(this.bttn_StartSerch);
 			this.tabPageSearch.Controls.Add(this.grpBx_Search);
-			this.tabPageSearch.ImageKey = global::TOS5300.Properties.Resources.Save;
 			this.tabPageSearch.Name = "tabPageSearch";
 			this.tabPageSearch.ToolTipText = global::TOS5300.Properties.Resources.Save;
 			this.tabPageSearch.UseVisualStyleBackColor = true;
