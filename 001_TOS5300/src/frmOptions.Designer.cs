@@ -1,6 +1,6 @@
 namespace TOS5300
 {
-    partial class frmListDisplayOption
+    partial class frmOptions
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -15,7 +15,7 @@ namespace TOS5300
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmListDisplayOption));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmOptions));
             this.btnCancel = new System.Windows.Forms.Button();
             this.btnOK = new System.Windows.Forms.Button();
             this.grpBxSearch = new System.Windows.Forms.GroupBox();
@@ -108,7 +108,7 @@ namespace TOS5300
             this.radioNoDisplay.UseVisualStyleBackColor = true;
             this.radioNoDisplay.CheckedChanged += new System.EventHandler(this.radioNoDisplay_CheckedChanged);
             // 
-            // frmListDisplayOption
+            // frmOptions
             // 
             this.AcceptButton = this.btnOK;
             resources.ApplyResources(this, "$this");
@@ -121,7 +121,7 @@ namespace TOS5300
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "frmListDisplayOption";
+            this.Name = "frmOptions";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.Load += new System.EventHandler(this.frmStartupOption_Load);

@@ -1,11 +1,14 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using Common;
 using TOS5300.Properties;
+using VisaUsbIf;
+using VisaUsbIf.Interface;
 
 namespace TOS5300
 {
-    public partial class frmListDisplayOption : Form
+    public partial class frmOptions : Form
     {
         // StartupListItemsとStartupNumOfItemsの組み合わせによる表示
         // 0 - なし
@@ -25,10 +28,21 @@ namespace TOS5300
         /// </summary>
         private int StartupListItems;
         private int StartupNumberOfListItems;
+        private TosControl m_TosControl;
 
-        public frmListDisplayOption()
+        public frmOptions(Interface rm, TosControl tos, frmMain f)
         {
+            m_TosControl = tos;
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Sets the tester's clock to the PC's date and time.
+        /// </summary>
+        public void setDateTime()
+        {
+            DateTime now = DateTime.Now;
+            m_TosControl.adjDateTime(now.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture), now.ToString("HH:mm:ss", CultureInfo.InvariantCulture));
         }
 
         private void ReadSettings()
