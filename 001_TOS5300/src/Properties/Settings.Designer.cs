@@ -109,7 +109,7 @@ namespace TOS5300.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("2")]
         public int StartupListItems {
             get {
                 return ((int)(this["StartupListItems"]));
