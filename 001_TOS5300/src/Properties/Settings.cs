@@ -41,6 +41,11 @@ namespace TOS5300.Properties {
             this.MainFormSize = form.Size;
             this.MainFormLocation = form.Location;
             this.MainFormWindowState = form.WindowState;
+            // Mono leaves the Duplex of a printer that cannot print both sides at 0, which the
+            // XML serializer refuses, and Save with it; Windows gives Duplex.Default there.
+            if (this.PrintPageSettings != null && !System.Enum.IsDefined(typeof(System.Drawing.Printing.Duplex), this.PrintPageSettings.PrinterSettings.Duplex)) {
+                this.PrintPageSettings.PrinterSettings.Duplex = System.Drawing.Printing.Duplex.Default;
+            }
             // Mono saves a setting still at its default as an empty value (a string default
             // then comes back as ""), so each user setting is given its value once more; this
             // bypasses SettingChanging, which has already had its say.
