@@ -92,6 +92,41 @@ namespace TOS5300.Tests
             timer.Start();
         }
 
+        /// <summary>
+        /// Closes the main window as the user does (its settings are saved), reads the saved
+        /// settings back and starts frmMain again on the same data folder.
+        /// </summary>
+        public static frmMain Restart(frmMain form)
+        {
+            string connection = Settings.Default.TOS5300ConnectionString;
+            form.Close();
+            Application.DoEvents();
+            Settings.Default.Reload();
+            Settings.Default.SetConnectionString(connection);
+            var again = new frmMain();
+            again.Show();
+            Application.DoEvents();
+            return again;
+        }
+
+        /// <summary>The text of a message box (Mono's MessageBoxForm draws it, no control holds it).</summary>
+        public static string MessageText(Form box)
+        {
+            return box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(box) as string;
+        }
+
+        /// <summary>The first control under root, at any depth, of type T that matches.</summary>
+        public static T Find<T>(Control root, Func<T, bool> match = null) where T : Control
+        {
+            foreach (Control c in root.Controls)
+            {
+                if (c is T t && (match == null || match(t))) return t;
+                T inner = Find(c, match);
+                if (inner != null) return inner;
+            }
+            return null;
+        }
+
         public static T Get<T>(object owner, string field)
         {
             return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
