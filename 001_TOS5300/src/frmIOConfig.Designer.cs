@@ -47,6 +47,7 @@ namespace TOS5300
             this.cmbxVisaResource.Name = "cmbxVisaResource";
             this.cmbxVisaResource.SelectionChangeCommitted += new System.EventHandler(this.cmbxVisaResource_SelectionChangeCommitted);
             this.cmbxVisaResource.TextChanged += new System.EventHandler(this.cmbxVisaResource_TextChanged);
+            this.cmbxVisaResource.SelectedIndexChanged += new System.EventHandler(this.cmbxVisaResource_TextChanged);
             // 
             // btnResourceScan
             // 

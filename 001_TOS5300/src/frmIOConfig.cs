@@ -322,7 +322,8 @@ namespace TOS5300
         }
 
         /// <summary>
-        /// Each text change queries the instrument again through GetIdentity.
+        /// Each text change queries the instrument again through GetIdentity. Mono's drop-down
+        /// list raises no TextChanged when the selection changes, so selection changes come here too.
         /// </summary>
         private void cmbxVisaResource_TextChanged(object sender, EventArgs e)
         {
