@@ -53,8 +53,11 @@ namespace TOS5300.Tests
             return true;
         }
 
-        /// <summary>A fresh data folder and default settings, then frmMain as Program.Main starts it.</summary>
-        public static frmMain Start(Action<Settings> settings = null)
+        /// <summary>
+        /// A fresh data folder and default settings, then frmMain as Program.Main starts it
+        /// (made, when given, sees the form after its constructor and before it is shown).
+        /// </summary>
+        public static frmMain Start(Action<Settings> settings = null, Action<frmMain> made = null)
         {
             string data = Path.Combine(Path.GetTempPath(), "tos5300-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(data, "Dorvatix"));
@@ -67,6 +70,7 @@ namespace TOS5300.Tests
             string path = Path.GetFullPath(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData));
             Settings.Default.SetConnectionString("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + path + @"\Dorvatix\TOS5300.mdb");
             var form = new frmMain();
+            made?.Invoke(form);
             form.Show();
             Application.DoEvents();
             return form;
@@ -90,6 +94,29 @@ namespace TOS5300.Tests
                 if (dialog.Visible) dialog.DialogResult = result;
             };
             timer.Start();
+        }
+
+        /// <summary>
+        /// Answers every modal window that opens, as OnNextDialog does, until disposed; seen also
+        /// gets a message box's text.
+        /// </summary>
+        public static IDisposable OnEveryDialog(Func<Form, DialogResult> handler, Action<string> seen = null)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            Form last = null;
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (dialog == null || dialog == last) return;
+                last = dialog;
+                // Mono's message box paints its text, kept in the field msgbox_text.
+                object text = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(dialog);
+                seen?.Invoke(dialog.Text + "|" + text + "|" + string.Join("|", dialog.Controls.Cast<Control>().Select(c => c.Text)));
+                DialogResult result = handler(dialog);
+                if (dialog.Visible) dialog.DialogResult = result;
+            };
+            timer.Start();
+            return timer;
         }
 
         public static T Get<T>(object owner, string field)
