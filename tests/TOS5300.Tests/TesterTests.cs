@@ -60,12 +60,7 @@ namespace TOS5300.Tests
         private static bool Connected(frmMain f) => f.ConnectionEnabled;
 
         /// <summary>The rows saved in the database file.</summary>
-        private static DataRow[] Saved(frmMain f)
-        {
-            var set = new TOS5300DataSet();
-            f.TableAdapter.Fill(set.List);
-            return set.List.Rows.Cast<DataRow>().ToArray();
-        }
+        private static DataRow[] Saved(frmMain f) => ListTests.Database(f).Rows.Cast<DataRow>().ToArray();
 
         /// <summary>The row selected in the result list.</summary>
         private static DataRow Shown(frmMain f) => ((DataRowView)f.DataGridViewList.SelectedRows[0].DataBoundItem).Row;
