@@ -272,6 +272,9 @@ namespace TOS5300.Tests
             Ui.OnNextDialog(d => DialogResult.Cancel);
             Click(f, "toolStripBtnPreview");
             f.Memo = "kept";
+            // Chosen from the lists as a user does: Mono's drop-down list writes no binding back.
+            f.SearchKeyMode.SelectedItem = "IR";
+            f.SearchKeyJudg.SelectedItem = "STOP";
             string warning = null;
             Ui.OnNextDialog(d => { warning = Ui.MessageText(d); return DialogResult.Cancel; });
             f.Close();
@@ -280,6 +283,8 @@ namespace TOS5300.Tests
             Ui.OnNextDialog(d => DialogResult.OK);
             f = Ui.Restart(f);
             Assert.Equal("kept", f.Memo);
+            Assert.Equal("IR", f.SearchKeyMode.Text);
+            Assert.Equal("STOP", f.SearchKeyJudg.Text);
             Assert.Equal(new[] { "A", "B" }, Column(f));
             Shut(f);
         });

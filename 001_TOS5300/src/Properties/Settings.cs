@@ -41,6 +41,10 @@ namespace TOS5300.Properties {
             this.MainFormSize = form.Size;
             this.MainFormLocation = form.Location;
             this.MainFormWindowState = form.WindowState;
+            // Mono's drop-down list raises no TextChanged when its selection changes, so the
+            // bindings of the Search tab's Mode and Judgement lists never write the choice back.
+            this.SearchKeyMode = form.SearchKeyMode.Text;
+            this.SearchKeyJudg = form.SearchKeyJudg.Text;
             // Mono leaves the Duplex of a printer that cannot print both sides at 0, which the
             // XML serializer refuses, and Save with it; Windows gives Duplex.Default there.
             if (this.PrintPageSettings != null && !System.Enum.IsDefined(typeof(System.Drawing.Printing.Duplex), this.PrintPageSettings.PrinterSettings.Duplex)) {
