@@ -406,7 +406,7 @@ namespace TOS5300
                     if (mType.IndexOf("TOS53") >= 0)
                     {
 						string sTestMode = m_TosControl.GetTestMode();
-                        if (sTestMode.IndexOf("AUTO") >= 0)
+                        if (sTestMode != null && sTestMode.IndexOf("AUTO") >= 0)
                         {
                             sTestMode = "ACW";
                             m_TosControl.setTestMode(sTestMode);
@@ -1490,7 +1490,7 @@ namespace TOS5300
 			Test.Abort();
 			testMode = m_TosControl.GetTestMode();
 			// bAutoTest is refreshed here from the current mode, and AUTO is refused.
-			bAutoTest = (testMode.IndexOf("AUTO") >= 0);
+			bAutoTest = (testMode != null && testMode.IndexOf("AUTO") >= 0);
 			if (bAutoTest)
 			{
 				Common.ShowMessage.WarningOK(Properties.Resources.MessageNotCorrespAuto, AppData.GetAssemblyTitle());
@@ -1877,7 +1877,7 @@ namespace TOS5300
 			if (m_Interface.IsConnect())
 			{
 				testMode = m_TosControl.GetTestMode();
-				if (testMode.IndexOf("AUTO") >= 0)
+				if (testMode != null && testMode.IndexOf("AUTO") >= 0)
 				{
 					Test.Abort();
 					testMode = "ACW";

@@ -298,8 +298,8 @@ namespace VisaUsbIf
             string queryResult = QueryTestMode();
 
             // The newline is stripped so the mode compares equal to "ACW", "DCW" or "IR" in the
-            // mode-specific queries.
-            return (queryResult.Replace("\n", ""));
+            // mode-specific queries. A null reply gives null.
+            return (queryResult == null ? null : queryResult.Replace("\n", ""));
         }
 
         /// <summary>

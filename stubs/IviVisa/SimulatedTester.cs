@@ -61,6 +61,17 @@ namespace Ivi.Visa.Interop
             result = Record("STOP", 0, 0);
         }
 
+        /// <summary>
+        /// The session that holds the resource's exclusive lock, and how many times it locked it.
+        /// </summary>
+        public class LockState
+        {
+            public object Owner;
+            public int Count;
+        }
+
+        public readonly LockState Locks = new LockState();
+
         public string ResourceName
         {
             get { return "USB0::0x1234::0x5302::" + serial + "::INSTR"; }

@@ -72,6 +72,10 @@ namespace Ivi.Visa.Interop
 
     internal class MessageSession : IMessage
     {
+        // VISA error codes: resource locked by another session, session holds no lock.
+        private const int VI_ERROR_RSRC_LOCKED = unchecked((int)0xBFFF000F);
+        private const int VI_ERROR_SESN_NLOCKED = unchecked((int)0xBFFF009C);
+
         private readonly SimulatedTester tester;
         // The program queries from its UI thread and its timer's threads: each thread reads the
         // reply to its own query.
@@ -82,12 +86,40 @@ namespace Ivi.Visa.Interop
             this.tester = tester;
         }
 
+        // The exclusive lock belongs to one session of the resource at a time and nests: each
+        // LockRsrc needs its UnlockRsrc. Another session waits for it at most timeout ms.
         public void LockRsrc(AccessMode mode, int timeout)
         {
+            lock (tester.Locks)
+            {
+                DateTime end = DateTime.Now.AddMilliseconds(timeout);
+                while (tester.Locks.Owner != null && tester.Locks.Owner != this)
+                {
+                    TimeSpan left = end - DateTime.Now;
+                    if (left <= TimeSpan.Zero || !Monitor.Wait(tester.Locks, left))
+                    {
+                        throw new COMException("Unable to acquire a lock on the resource.", VI_ERROR_RSRC_LOCKED);
+                    }
+                }
+                tester.Locks.Owner = this;
+                tester.Locks.Count++;
+            }
         }
 
         public void UnlockRsrc()
         {
+            lock (tester.Locks)
+            {
+                if (tester.Locks.Owner != this)
+                {
+                    throw new COMException("The session does not hold a lock on the resource.", VI_ERROR_SESN_NLOCKED);
+                }
+                if (--tester.Locks.Count == 0)
+                {
+                    tester.Locks.Owner = null;
+                    Monitor.PulseAll(tester.Locks);
+                }
+            }
         }
 
         public void WriteString(string data)

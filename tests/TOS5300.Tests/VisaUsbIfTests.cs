@@ -166,6 +166,22 @@ namespace TOS5300.Tests
         }
 
         [Fact]
+        public void AFailedQueryReleasesItsLockSoANewSessionCanTalk()
+        {
+            var i = new Interface();
+            i.VeldaVik_Initalise();
+            string resource = i.FindRsrc()[0];
+            Assert.Equal(0, i.VisaOpen(resource));
+            string output;
+            // A command is not a query: the read times out, the retry too, and the session is given up.
+            Assert.Equal(-1, i.VisaWriteSync("SYST:LOC", out output));
+            Assert.False(i.IsConnect());
+            Assert.Equal(0, i.VisaOpen(resource));
+            Assert.Equal(0, i.VisaWriteSync("*IDN?", out output));
+            Assert.Contains("TOS5302", output);
+        }
+
+        [Fact]
         public void ClosedSessionGivesNullOrFalse()
         {
             var i = new Interface();
@@ -176,6 +192,7 @@ namespace TOS5300.Tests
             Assert.False(t.GetIdentity(out model, out serial, out version));
             Assert.False(t.IsTos5300Series());
             Assert.Null(t.GetTestStatusResult());
+            Assert.Null(t.GetTestMode());
             Assert.Null(t.GetResult());
             Assert.Null(t.GetUpperCurrent("ACW"));
             Assert.False(t.IsExecutionErrorOccured());

@@ -84,10 +84,17 @@ namespace VisaUsbIf.Interface
                     return -1;
                 }
 
-                // Each exchange holds an exclusive VISA lock, waiting at most 500 ms to get it.
+                // Each exchange holds an exclusive VISA lock, waiting at most 500 ms to get it, and
+                // releases it even when the write throws.
                 m_msg.LockRsrc(AccessMode.EXCLUSIVE_LOCK, 500);
-                m_msg.WriteString(data);
-                m_msg.UnlockRsrc();
+                try
+                {
+                    m_msg.WriteString(data);
+                }
+                finally
+                {
+                    m_msg.UnlockRsrc();
+                }
             }
             catch
             {
@@ -98,8 +105,14 @@ namespace VisaUsbIf.Interface
                     try
                     {
                         m_msg.LockRsrc(AccessMode.EXCLUSIVE_LOCK, 500);
-                        m_msg.WriteString(data);
-                        m_msg.UnlockRsrc();
+                        try
+                        {
+                            m_msg.WriteString(data);
+                        }
+                        finally
+                        {
+                            m_msg.UnlockRsrc();
+                        }
                     }
                     catch
                     {
@@ -132,10 +145,16 @@ namespace VisaUsbIf.Interface
                 }
 
                 m_msg.LockRsrc(AccessMode.EXCLUSIVE_LOCK, 500);
-                m_msg.WriteString(data);
-                // Reads at most 1024 bytes of the reply.
-                output = m_msg.ReadString(1024);
-                m_msg.UnlockRsrc();
+                try
+                {
+                    m_msg.WriteString(data);
+                    // Reads at most 1024 bytes of the reply.
+                    output = m_msg.ReadString(1024);
+                }
+                finally
+                {
+                    m_msg.UnlockRsrc();
+                }
 
             }
             catch
@@ -145,9 +164,15 @@ namespace VisaUsbIf.Interface
                     try
                     {
                         m_msg.LockRsrc(AccessMode.EXCLUSIVE_LOCK, 500);
-                        m_msg.WriteString(data);
-                        output = m_msg.ReadString(1024);
-                        m_msg.UnlockRsrc();
+                        try
+                        {
+                            m_msg.WriteString(data);
+                            output = m_msg.ReadString(1024);
+                        }
+                        finally
+                        {
+                            m_msg.UnlockRsrc();
+                        }
                     }
                     catch
                     {
