@@ -104,10 +104,11 @@ namespace TOS5300
         {
             get 
             {
-                // Compute returns DBNull when there are no rows, and DBNull cannot be cast to int,
-                // so an empty list answers 0 first. The cast also needs ItemNo to be an Int32
-                // column.
-                return (DataSetAll.List.Count == 0) ? 0 : (int)DataSetAll.List.Compute("MAX(ItemNo)", null); 
+                // Compute skips deleted rows and returns DBNull when no row is left, and DBNull
+                // cannot be cast to int, so that answers 0. The cast also needs ItemNo to be an
+                // Int32 column.
+                object maxItemNo = DataSetAll.List.Compute("MAX(ItemNo)", null);
+                return (maxItemNo is DBNull) ? 0 : (int)maxItemNo;
             } 
         }
         

@@ -248,6 +248,10 @@ namespace TOS5300
 		/// </summary>
         public void Disconnect()
         {
+            // The timer is stopped first, so no tick starts while the tester is cleared and set to
+            // local and the session is closed.
+            WatchTimer.Stop();
+
             // The session may have been closed after a remote-mode test, so it is reopened before
             // the clear and local commands are sent.
             if (m_Interface.IsConnect() == false)
@@ -255,8 +259,6 @@ namespace TOS5300
                 m_Interface.VisaOpen();
             }
 
-            // Stopping the timer after the session closes still leaves one tick that may already
-            // be running.
             InitTestData();
             m_TosControl.ClearTestStatusEvent();
             System.Threading.Thread.Sleep(TestSettings.Default.SleepTime);
@@ -266,7 +268,6 @@ namespace TOS5300
             System.Threading.Thread.Sleep(TestSettings.Default.SleepTime);
 
             m_Interface.VisaClose();
-            WatchTimer.Stop();
 
             fmain.Invoke(new SetConnectionStatusDelegate(fmain.SetConnectionStatus), false);
         }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
+using System.Globalization;
 using System.Windows.Forms;
 using Common;
 using TOS5300.Properties;
@@ -50,12 +51,14 @@ namespace TOS5300
         }
 
         /// <summary>
-        /// Opens the selected resource only when no session is open, then queries and closes. No
-        /// selection, a failed open (-1) or a failed query leaves both fields as InitialString.
+        /// Opens the selected resource only when no session is open, then queries, and closes only
+        /// the session it opened. No selection, a failed open (-1) or a failed query leaves both
+        /// fields as InitialString.
         /// </summary>
         private void GetIdentity()
         {
-            if (!m_Interface.IsConnect())
+            bool opened = !m_Interface.IsConnect();
+            if (opened)
             {
                 if (cmbxVisaResource.SelectedItem == null)
                 {
@@ -83,7 +86,10 @@ namespace TOS5300
             {
                 InitIdentity();
             }
-            m_Interface.VisaClose();
+            if (opened)
+            {
+                m_Interface.VisaClose();
+            }
         }
 
         /// <summary>
@@ -181,7 +187,12 @@ namespace TOS5300
                 {
                     // パーミッション
                 }
+                finally
+                {
+                    if (skey != null) skey.Close();
+                }
             }
+            rkey.Close();
             return visaLib;
         }
 
@@ -301,7 +312,7 @@ namespace TOS5300
                             // Firmware version is compared in hundredths, e.g. "1.50" gives 150;
                             // below refTosVer the dialog stays open without the connection-failure
                             // message.
-                            if ((int)(double.Parse(fwVer) * 100) < fmain.refTosVer)
+                            if ((int)(double.Parse(fwVer, CultureInfo.InvariantCulture) * 100) < fmain.refTosVer)
                             {
                                 return;
                             }

@@ -146,6 +146,7 @@ namespace TOS5300
 				if (!File.Exists(oldPath))
 				{
 					string srcPath = Application.StartupPath + "\\TOS5300_Org.mdb";
+					Directory.CreateDirectory(Path.GetDirectoryName(oldPath));
 					System.IO.File.Copy(srcPath, oldPath, true);
 				}
 				listTableAdapter.Fill(DataBase.DataSetAll.List);
@@ -320,7 +321,7 @@ namespace TOS5300
                 if(!String.IsNullOrEmpty(sVersion)){
                     // The version is scaled to hundredths and truncated. "1.10" gives 110, which
                     // is below refTosVer 122 and is refused; "1.30" gives 130 and passes.
-                    int iv = (int)(double.Parse(sVersion) * 100);
+                    int iv = (int)(double.Parse(sVersion, CultureInfo.InvariantCulture) * 100);
                     if (iv < refTosVer)
                     {
                             string strVersion = Properties.Resources.WarnTos5300Version;
@@ -1144,6 +1145,7 @@ namespace TOS5300
 				catch (Exception e)
 				{
 					Debug.WriteLine("Delete Error", e.Message.ToString());
+					Common.ShowMessage.Error(e.Message, AppData.GetAssemblyTitle());
 				}
 			}
 		}
@@ -1665,6 +1667,7 @@ namespace TOS5300
 			catch (Exception ex)
 			{
 				Debug.WriteLine("UpdateDataBase Error", ex.Message.ToString());
+				Common.ShowMessage.Error(ex.Message, AppData.GetAssemblyTitle());
 			}
 			finally
 			{

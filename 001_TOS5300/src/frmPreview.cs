@@ -130,6 +130,7 @@ namespace TOS5300
             catch(Exception ex)
             {
                 System.Diagnostics.Debug.WriteLine("Report Error", ex.Message.ToString());
+                Common.ShowMessage.Error(ex.Message, AppData.GetAssemblyTitle());
                 // If the parameters cannot be set, no data source is attached and the report is
                 // not refreshed.
                 return;

@@ -202,6 +202,20 @@ namespace TOS5300.Tests
             Click(f, "EDToolStripMenuItem");
             Assert.Equal(new[] { "B" }, Column(f));
             Assert.Equal(new[] { 2 }, Database(f).Rows.Cast<System.Data.DataRow>().Select(r => (int)r["ItemNo"]));
+
+            // Another program removed B first: the write fails and is told, B stays marked deleted,
+            // and the next item number is still found.
+            var other = Database(f);
+            other.Rows[0].Delete();
+            f.TableAdapter.Update(other);
+            grid.Rows[0].Selected = true;
+            var seen = new System.Collections.Generic.List<string>();
+            using (Ui.OnEveryDialog(d => DialogResult.OK, seen.Add))
+            {
+                Click(f, "EDToolStripMenuItem");
+                Assert.True(Ui.Pump(() => seen.Count == 2, 3000));
+            }
+            Assert.Equal(0, DataBase.LastItemNo);
             Shut(f);
         });
 

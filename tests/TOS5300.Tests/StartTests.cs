@@ -13,7 +13,8 @@ namespace TOS5300.Tests
         {
             string data = Path.Combine(Path.GetTempPath(), "tos5300-start-" + Guid.NewGuid().ToString("N"));
             string db = Path.Combine(data, "Dorvatix", "TOS5300.mdb");
-            Directory.CreateDirectory(Path.GetDirectoryName(db));
+            // A first start: the program makes its own folder (Dorvatix) in the user's data folder.
+            Directory.CreateDirectory(data);
             var info = new ProcessStartInfo("mono", "\"" + Path.Combine(Ui.Bin, "TOS5300.exe") + "\"") { UseShellExecute = false, RedirectStandardError = true };
             info.EnvironmentVariables["XDG_DATA_HOME"] = data;
             info.EnvironmentVariables["MONO_IOMAP"] = "all";

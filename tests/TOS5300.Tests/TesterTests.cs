@@ -161,6 +161,20 @@ namespace TOS5300.Tests
                 WaitRows(f, 2);
                 Assert.Equal(new object[] { 2, "A-010" }, Saved(f)[1].ItemArray.Take(2).ToArray());
                 Assert.Equal(2, Shown(f)["ItemNo"]);
+
+                // Another program has stored item 3: the result cannot be written, and that is told.
+                var other = new TOS5300DataSet();
+                f.TableAdapter.Fill(other.List);
+                DataBase.AddRow(other, ListTests.Row(3, "X"));
+                f.TableAdapter.Update(other.List);
+                seen.Clear();
+                using (Ui.OnEveryDialog(d => DialogResult.OK, seen.Add))
+                {
+                    Start(f).PerformClick();
+                    Assert.True(Ui.Pump(() => seen.Count > 0, 8000));
+                }
+                Assert.Contains("ItemNo", seen[0]);
+                Assert.Equal("X", Saved(f)[2]["SerialNo"]);
             });
         }
 
