@@ -31,11 +31,11 @@ namespace TOS5300
 
         public void SetCheckBoxInGroupBox(CheckBox ChkBox,GroupBox GrpBox)//全てチェック用
         {
-            if (CheckChangedCausedByAllCheckBox == true)//個別チェック時からのチェックの変更なら戻る
+            if (CheckChangedCausedByEachCheckBox == true)//個別チェック時からのチェックの変更なら戻る
             {
                 return;
             }
-            CheckChangedCausedByEachCheckBox = true;//個別チェック時からのチェックの変更以外で呼び出せないようにロック
+            CheckChangedCausedByAllCheckBox = true;//個別チェック時からのチェックの変更以外で呼び出せないようにロック
             foreach(Control con in GrpBox.Controls)//グループボックス内のコントロールで
             {
                 if (con.GetType().Equals(typeof(CheckBox)) == true)//チェックボックスなら
@@ -43,16 +43,16 @@ namespace TOS5300
                     ((CheckBox)con).Checked = ChkBox.Checked;//値をコピー
                 }
             }
-            CheckChangedCausedByEachCheckBox = false;//ロック解除
+            CheckChangedCausedByAllCheckBox = false;//ロック解除
         }
 
         public void SetCheckBoxForGroupBox(CheckBox ChkBox, GroupBox GrpBox,int MaxChk)//個別チェック用
         {
-            if (CheckChangedCausedByEachCheckBox == true)//全てチェック時からのチェックの変更なら戻る
+            if (CheckChangedCausedByAllCheckBox == true)//全てチェック時からのチェックの変更なら戻る
             {
                 return;
             }
-            CheckChangedCausedByAllCheckBox = true;//全てチェック時からのチェックの変更以外で呼び出せないようにロック
+            CheckChangedCausedByEachCheckBox = true;//全てチェック時からのチェックの変更以外で呼び出せないようにロック
             int i = CountCheckedNumber(ChkBox, GrpBox);//全てチェックしてるのは何個か数える
             // Expects MaxChk to be the number of individual boxes, as from CountCheckBoxNumber:
             // with 5 boxes and 4 checked, the "all" box is cleared.
@@ -64,7 +64,7 @@ namespace TOS5300
             {
                 ChkBox.Checked = true;
             }
-            CheckChangedCausedByAllCheckBox = false;//ロック解除
+            CheckChangedCausedByEachCheckBox = false;//ロック解除
         }
 
         public int CountCheckedNumber(CheckBox ChkBox, GroupBox GrpBox)

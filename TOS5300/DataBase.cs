@@ -301,9 +301,9 @@ namespace TOS5300
                 // Each element is cast to int, so the list must hold boxed ints, as DeleteRow
                 // fills it. Any other element throws into the catch. Numbers not found in the
                 // target are skipped.
-                foreach (int IndexRow in DeletedItemNo)
+                foreach (int itemNo in DeletedItemNo)
                 {
-                    d = TargetDataSet.List.FindByItemNo(IndexRow);
+                    d = TargetDataSet.List.FindByItemNo(itemNo);
                     if (d != null)
                         d.Delete();
                 }

@@ -46,7 +46,7 @@ namespace TOS5300
 			// localized resources for the current UI culture.
 			SetCulture();
 			m_Interface = new Interface();
-			m_Interface.VeldaVik_Initalise();
+			m_Interface.VisaInitialize();
 			m_TosControl = new TosControl(m_Interface);
 			Opt = new frmOptions(m_Interface, m_TosControl, this);
 			Search = new Search(this);
@@ -1065,13 +1065,13 @@ namespace TOS5300
 		/// the result back, which raises TextChanged again, and the nested call finds nothing left
 		/// to change.
 		/// </summary>
-		public string KeyRestrictions(TextBox strSource)
+		public string KeyRestrictions(TextBox txtBox)
 		{
-			string strNew = KeyRestrictions(strSource.Text);
-			if (strSource.MaxLength < strNew.Length)
+			string strNew = KeyRestrictions(txtBox.Text);
+			if (txtBox.MaxLength < strNew.Length)
 			{
-				strNew = strNew.Substring(0, strSource.MaxLength);
-				Common.ShowMessage.InformationOK(Properties.Resources.MessageMaxStrings1 + strSource.MaxLength + Properties.Resources.MessageMaxStrings2, AppData.GetAssemblyTitle());
+				strNew = strNew.Substring(0, txtBox.MaxLength);
+				Common.ShowMessage.InformationOK(Properties.Resources.MessageMaxStrings1 + txtBox.MaxLength + Properties.Resources.MessageMaxStrings2, AppData.GetAssemblyTitle());
 			}
 			return strNew;
 		}
@@ -1228,28 +1228,28 @@ namespace TOS5300
                 #region substr Processing
                 // Start index of the digit run. The characters before it and the wLeng characters
                 // after it are copied back unchanged.
-                int wk_i = source.Length - (sLeng + wLeng);
-                Debug.Assert((0 <= wk_i));
-                Debug.Assert(wk_i + sLeng + wLeng == source.Length);
-                string num = source.Substring(wk_i, sLeng);
-                Int64 num2 = Int64.Parse(num);
-                Int64 num3 = num2 + 1;
+                int numberStart = source.Length - (sLeng + wLeng);
+                Debug.Assert((0 <= numberStart));
+                Debug.Assert(numberStart + sLeng + wLeng == source.Length);
+                string numberText = source.Substring(numberStart, sLeng);
+                Int64 number = Int64.Parse(numberText);
+                Int64 nextNumber = number + 1;
                 // "D" plus the run length keeps leading zeros, so "007" becomes "008". A carry may
                 // widen the run, so "999" becomes "1000".
-                string wk1 = "D" + sLeng.ToString();
-                string num4 = num3.ToString(wk1);
+                string format = "D" + sLeng.ToString();
+                string nextNumberText = nextNumber.ToString(format);
                 // Only a carry past 15 digits is cut back, keeping the rightmost 15. Fifteen nines
                 // wrap to fifteen zeros.
-                if (lengthNumberMax < num4.Length)
+                if (lengthNumberMax < nextNumberText.Length)
                 {
-                    int wk_g = num4.Length - lengthNumberMax;
-                    Debug.Assert((0 < wk_g));
-                    Debug.Assert(wk_g + lengthNumberMax == num4.Length);
-                    num4 = num4.Substring(wk_g, lengthNumberMax);
+                    int cut = nextNumberText.Length - lengthNumberMax;
+                    Debug.Assert((0 < cut));
+                    Debug.Assert(cut + lengthNumberMax == nextNumberText.Length);
+                    nextNumberText = nextNumberText.Substring(cut, lengthNumberMax);
                 }
-                string xxx1 = source.Substring(0, wk_i);
-                string xxx2 = source.Substring(wk_i + sLeng);
-                dest = xxx1 + num4 + xxx2;
+                string head = source.Substring(0, numberStart);
+                string tail = source.Substring(numberStart + sLeng);
+                dest = head + nextNumberText + tail;
                 #endregion
             }
             return dest;
@@ -1769,8 +1769,7 @@ namespace TOS5300
 
       public string getStatusString()
       {
-         string stat = txtBx_Stat.Text;
-         return stat;
+         return txtBx_Stat.Text;
       }
 
       public void setStatusString(string stat)
@@ -2096,23 +2095,23 @@ namespace TOS5300
 		{
 			string localPath = System.Windows.Forms.Application.StartupPath;
 			string strName = "DaqTOS5300_J";
-			string strTip = "";
-			System.IO.DirectoryInfo buruInfo = new System.IO.DirectoryInfo(localPath);
+			string strFileName = "";
+			System.IO.DirectoryInfo dirInfo = new System.IO.DirectoryInfo(localPath);
 			// Takes the first file in the program folder whose name contains strName and whose
 			// extension is exactly ".chm". When none is found, the bare name is started and the
 			// warning is shown.
-			foreach (System.IO.FileInfo f in buruInfo.GetFiles("*.*"))
+			foreach (System.IO.FileInfo f in dirInfo.GetFiles("*.*"))
 			{
-				strTip = f.Name;
-				if (strTip.IndexOf(strName) >= 0 && f.Extension == ".chm")
+				strFileName = f.Name;
+				if (strFileName.IndexOf(strName) >= 0 && f.Extension == ".chm")
 				{
-					strName = strTip;
+					strName = strFileName;
 					break;
 				}
 			}
 			try
 			{
-				System.Diagnostics.Process p2 = System.Diagnostics.Process.Start(localPath + "\\" + strName);
+				System.Diagnostics.Process.Start(localPath + "\\" + strName);
 			}
 			catch
 			{
@@ -2127,20 +2126,20 @@ namespace TOS5300
 		{
 			string localPath = System.Windows.Forms.Application.StartupPath;
 			string strName = "DaqTOS5300_E";
-			string strTip = "";
-			System.IO.DirectoryInfo buruInfo = new System.IO.DirectoryInfo(localPath);
-			foreach (System.IO.FileInfo f in buruInfo.GetFiles("*.*"))
+			string strFileName = "";
+			System.IO.DirectoryInfo dirInfo = new System.IO.DirectoryInfo(localPath);
+			foreach (System.IO.FileInfo f in dirInfo.GetFiles("*.*"))
 			{
-				strTip = f.Name;
-				if (strTip.IndexOf(strName) >= 0 && f.Extension == ".chm")
+				strFileName = f.Name;
+				if (strFileName.IndexOf(strName) >= 0 && f.Extension == ".chm")
 				{
-					strName = strTip;
+					strName = strFileName;
 					break;
 				}
 			}
 			try
 			{
-				System.Diagnostics.Process p2 = System.Diagnostics.Process.Start(localPath + "\\" + strName);
+				System.Diagnostics.Process.Start(localPath + "\\" + strName);
 			}
 			catch
 			{
@@ -2205,11 +2204,11 @@ namespace TOS5300
 					for (int i = doneRow; i < dataGridViewList.RowCount; i++)
 					{
 						cellVal = dataGridViewList.Rows[i].Cells[colR].Value.ToString();
-						int iControl = cellVal.IndexOf("-");
-						if (iControl < 0)
+						int pos = cellVal.IndexOf("-");
+						if (pos < 0)
 						{
-							iControl = cellVal.IndexOf("Over");
-							if (iControl < 0)
+							pos = cellVal.IndexOf("Over");
+							if (pos < 0)
 							{
 								valResi = (long)(double.Parse(cellVal));
 								if (valResi >= spec)

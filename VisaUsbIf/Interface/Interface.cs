@@ -17,7 +17,7 @@ namespace VisaUsbIf.Interface
         /// <summary>
         /// Must run before FindRsrc or VisaOpen. Until then rm is null and both report failure.
         /// </summary>
-        public void VeldaVik_Initalise()
+        public void VisaInitialize()
         {
             m_IsConnect = false;
             rm = new ResourceManagerClass();
@@ -27,8 +27,7 @@ namespace VisaUsbIf.Interface
         {
             try
             {
-                string[] interfaces = rm.FindRsrc(m_UsbRrc);
-                return interfaces;
+                return rm.FindRsrc(m_UsbRrc);
             }
             catch
             {

@@ -28,7 +28,7 @@ namespace TOS5300.Tests
             var i = new Interface();
             try
             {
-                i.VeldaVik_Initalise();
+                i.VisaInitialize();
             }
             finally
             {
@@ -169,7 +169,7 @@ namespace TOS5300.Tests
         public void AFailedQueryReleasesItsLockSoANewSessionCanTalk()
         {
             var i = new Interface();
-            i.VeldaVik_Initalise();
+            i.VisaInitialize();
             string resource = i.FindRsrc()[0];
             Assert.Equal(0, i.VisaOpen(resource));
             string output;
@@ -185,7 +185,7 @@ namespace TOS5300.Tests
         public void ClosedSessionGivesNullOrFalse()
         {
             var i = new Interface();
-            i.VeldaVik_Initalise();
+            i.VisaInitialize();
             Assert.Equal(-1, i.VisaOpen("USB0::0x0000::0x0000::NONE::INSTR"));
             var t = new TosControl(i);
             string model, serial, version;
