@@ -573,7 +573,6 @@ namespace TOS5300
             {
                 Common.Status.Next = m_TosControl.GetTestStatusResult();
                 fmain.getStatusString();
-                Common.Status.Next.ToString();
 
                 // The table is indexed [new status, previous status], so the integer values of
                 // Common.Status must match the row and column numbers in InitfunctionTable.
@@ -1647,7 +1646,7 @@ namespace TOS5300
             }
 
               // Overの比較にはデシマルを使う
-            decimal IrOverRange = (decimal)Settings.Default.IrOverRange * new decimal(1000);
+            decimal IrOverRange = Settings.Default.IrOverRange * new decimal(1000);
             // decimal.Parse throws on a non-numeric reading. The exception goes up to
             // OnTimerEvent, which runs FailEvent. IrOverRange is scaled by 1000 before comparing;
             // for example, a setting of 5 makes 5000 or more be stored as "Over".

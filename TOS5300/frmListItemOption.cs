@@ -29,25 +29,25 @@ namespace TOS5300
 		{
 			// Each index comes from DataBase.ColumnPos, so that enum must match the grid's column
 			// order; a value past the last column throws.
-			this.chkItemNo.Checked = fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.ItemNo].Visible;
-			this.chkSerialNo.Checked = fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.SerialNo].Visible;
-			this.chkJudg.Checked = fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.Judgment].Visible;
-			this.chkSetupTime.Checked = fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.SetupTime].Visible;
+			this.chkItemNo.Checked = fmain.DataGridViewList.Columns[DataBase.ColumnPos.ItemNo].Visible;
+			this.chkSerialNo.Checked = fmain.DataGridViewList.Columns[DataBase.ColumnPos.SerialNo].Visible;
+			this.chkJudg.Checked = fmain.DataGridViewList.Columns[DataBase.ColumnPos.Judgment].Visible;
+			this.chkSetupTime.Checked = fmain.DataGridViewList.Columns[DataBase.ColumnPos.SetupTime].Visible;
 
-			this.chkUpperCurr.Checked = fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.UpperCurr].Visible;
-			this.chkLowerCurr.Checked = fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.LowerCurr].Visible;
-			this.chkUpperRes.Checked = fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.UpperRes].Visible;
-			this.chkLowerRes.Checked = fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.LowerRes].Visible;
-			this.chkTestVolt.Checked = fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.TestVolt].Visible;
-			this.chkTestCurr.Checked = fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.TestCurr].Visible;
+			this.chkUpperCurr.Checked = fmain.DataGridViewList.Columns[DataBase.ColumnPos.UpperCurr].Visible;
+			this.chkLowerCurr.Checked = fmain.DataGridViewList.Columns[DataBase.ColumnPos.LowerCurr].Visible;
+			this.chkUpperRes.Checked = fmain.DataGridViewList.Columns[DataBase.ColumnPos.UpperRes].Visible;
+			this.chkLowerRes.Checked = fmain.DataGridViewList.Columns[DataBase.ColumnPos.LowerRes].Visible;
+			this.chkTestVolt.Checked = fmain.DataGridViewList.Columns[DataBase.ColumnPos.TestVolt].Visible;
+			this.chkTestCurr.Checked = fmain.DataGridViewList.Columns[DataBase.ColumnPos.TestCurr].Visible;
 
-			this.chkTestRes.Checked = fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.TestRes].Visible;
+			this.chkTestRes.Checked = fmain.DataGridViewList.Columns[DataBase.ColumnPos.TestRes].Visible;
 
-			this.chkMode.Checked = fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.Mode].Visible;
-			this.chkTestTime.Checked = fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.TestTime].Visible;
-			this.chkStartDate.Checked = fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.StartDate].Visible;
-			this.chkMemo.Checked = fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.Memo].Visible;
-			this.chkTosSerialNo.Checked = fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.TosSerialNo].Visible;
+			this.chkMode.Checked = fmain.DataGridViewList.Columns[DataBase.ColumnPos.Mode].Visible;
+			this.chkTestTime.Checked = fmain.DataGridViewList.Columns[DataBase.ColumnPos.TestTime].Visible;
+			this.chkStartDate.Checked = fmain.DataGridViewList.Columns[DataBase.ColumnPos.StartDate].Visible;
+			this.chkMemo.Checked = fmain.DataGridViewList.Columns[DataBase.ColumnPos.Memo].Visible;
+			this.chkTosSerialNo.Checked = fmain.DataGridViewList.Columns[DataBase.ColumnPos.TosSerialNo].Visible;
 		}
 
 		/// <summary>
@@ -56,25 +56,25 @@ namespace TOS5300
 		/// </summary>
 		void ApplyColumns()
 		{
-			fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.ItemNo].Visible = chkItemNo.Checked;
-			fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.SerialNo].Visible = chkSerialNo.Checked;
-			fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.Judgment].Visible = chkJudg.Checked;
-			fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.SetupTime].Visible = chkSetupTime.Checked;
+			fmain.DataGridViewList.Columns[DataBase.ColumnPos.ItemNo].Visible = chkItemNo.Checked;
+			fmain.DataGridViewList.Columns[DataBase.ColumnPos.SerialNo].Visible = chkSerialNo.Checked;
+			fmain.DataGridViewList.Columns[DataBase.ColumnPos.Judgment].Visible = chkJudg.Checked;
+			fmain.DataGridViewList.Columns[DataBase.ColumnPos.SetupTime].Visible = chkSetupTime.Checked;
 
-			fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.UpperCurr].Visible = chkUpperCurr.Checked;
-			fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.LowerCurr].Visible = chkLowerCurr.Checked;
-			fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.UpperRes].Visible = chkUpperRes.Checked;
-			fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.LowerRes].Visible = chkLowerRes.Checked;
-			fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.TestVolt].Visible = chkTestVolt.Checked;
-			fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.TestCurr].Visible = chkTestCurr.Checked;
+			fmain.DataGridViewList.Columns[DataBase.ColumnPos.UpperCurr].Visible = chkUpperCurr.Checked;
+			fmain.DataGridViewList.Columns[DataBase.ColumnPos.LowerCurr].Visible = chkLowerCurr.Checked;
+			fmain.DataGridViewList.Columns[DataBase.ColumnPos.UpperRes].Visible = chkUpperRes.Checked;
+			fmain.DataGridViewList.Columns[DataBase.ColumnPos.LowerRes].Visible = chkLowerRes.Checked;
+			fmain.DataGridViewList.Columns[DataBase.ColumnPos.TestVolt].Visible = chkTestVolt.Checked;
+			fmain.DataGridViewList.Columns[DataBase.ColumnPos.TestCurr].Visible = chkTestCurr.Checked;
 
-			fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.TestRes].Visible = chkTestRes.Checked;
+			fmain.DataGridViewList.Columns[DataBase.ColumnPos.TestRes].Visible = chkTestRes.Checked;
 
-			fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.Mode].Visible = chkMode.Checked;
-			fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.TestTime].Visible = chkTestTime.Checked;
-			fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.StartDate].Visible = chkStartDate.Checked;
-			fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.Memo].Visible = chkMemo.Checked;
-			fmain.DataGridViewList.Columns[(int)DataBase.ColumnPos.TosSerialNo].Visible = chkTosSerialNo.Checked;
+			fmain.DataGridViewList.Columns[DataBase.ColumnPos.Mode].Visible = chkMode.Checked;
+			fmain.DataGridViewList.Columns[DataBase.ColumnPos.TestTime].Visible = chkTestTime.Checked;
+			fmain.DataGridViewList.Columns[DataBase.ColumnPos.StartDate].Visible = chkStartDate.Checked;
+			fmain.DataGridViewList.Columns[DataBase.ColumnPos.Memo].Visible = chkMemo.Checked;
+			fmain.DataGridViewList.Columns[DataBase.ColumnPos.TosSerialNo].Visible = chkTosSerialNo.Checked;
 		}
 
 		private void frmListOption_Load(object sender, EventArgs e)

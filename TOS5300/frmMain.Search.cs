@@ -62,7 +62,7 @@ namespace TOS5300
         /// </summary>
         private void SearchWithConditions()
         {
-            TOS5300DataSet ds = new TOS5300DataSet();
+            TOS5300DataSet ds;
             System.Data.DataRow[] rows;
 
             string keyword = "";
