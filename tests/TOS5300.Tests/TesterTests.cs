@@ -12,7 +12,7 @@ using Xunit;
 namespace TOS5300.Tests
 {
     /// <summary>
-    /// The jobs on the tester (issue 4), through frmMain as Program starts it, on the simulated
+    /// What the program does with the tester, through frmMain as Program starts it, on the simulated
     /// tester of stubs/IviVisa with short test times.
     /// </summary>
     public class TesterTests
@@ -71,7 +71,6 @@ namespace TOS5300.Tests
 
         private static void PressKey() => File.WriteAllText(Key, "");
 
-        // Job 1
         [Fact]
         public void ConnectsAtStartReadsIdentityPutsAutoToAcwAndSetsTheTesterClock()
         {
@@ -95,7 +94,6 @@ namespace TOS5300.Tests
             });
         }
 
-        // Job 2
         [Fact]
         public void IOConfigurationScansShowsTheTesterAndOkConnectsAndKeepsIt()
         {
@@ -119,7 +117,6 @@ namespace TOS5300.Tests
             });
         }
 
-        // Job 3
         [Fact]
         public void RemoteStartRunsATestAndSavesAndShowsItsRow()
         {
@@ -178,7 +175,6 @@ namespace TOS5300.Tests
             });
         }
 
-        // Job 4
         [Fact]
         public void StopDuringATestAbortsItAndSavesItAsStop()
         {
@@ -195,7 +191,6 @@ namespace TOS5300.Tests
             });
         }
 
-        // Job 5
         [Fact]
         public void LocalModeWatchesTestsStartedOnTheTesterAndSavesEach()
         {
@@ -212,7 +207,6 @@ namespace TOS5300.Tests
             });
         }
 
-        // Job 6
         [Fact]
         public void FunctionButtonsSetTheModeAndATestInAutoIsRefused()
         {
@@ -235,7 +229,6 @@ namespace TOS5300.Tests
             });
         }
 
-        // Job 7
         [Fact]
         public void CloseIsRefusedWhileATestRunsThenReturnsTheTesterAndKeepsSettings()
         {
@@ -261,7 +254,7 @@ namespace TOS5300.Tests
             });
         }
 
-        // The rules those jobs rest on.
+        // The rules these rest on.
 
         [Fact]
         public void FirmwareBelow122IsRefusedWithTheWarningAnd122Connects()
